@@ -62,11 +62,12 @@ namespace DiagramDesigner {
                 MessageBox.Show("宽度值应为数字类型！", "提示"); return;
             } catch (Exception) { MessageBox.Show("宽度输入值无效！", "提示"); return; } 
             
+            double oldWidth = GlobalClass.curDsc.Width;
             try{
                 GlobalClass.curDsc.Height = Convert.ToDouble(txtHeight.Text); 
             }catch (FormatException) {
-                MessageBox.Show("高度值应为数字类型！", "提示"); return;
-            } catch (Exception) { MessageBox.Show("高度输入值无效！", "提示"); return; } 
+                GlobalClass.curDsc.Width = oldWidth; MessageBox.Show("高度值应为数字类型！", "提示"); return;
+            } catch (Exception) { GlobalClass.curDsc.Width = oldWidth; MessageBox.Show("高度输入值无效！", "提示"); return; } 
             
             
             if (rbnColor.IsChecked==true)
@@ -81,9 +82,11 @@ namespace DiagramDesigner {
                     return; 
                 }
                 System.Windows.Media.Imaging.BitmapImage bi = new System.Windows.Media.Imaging.BitmapImage();
-                bi.BeginInit();
-                bi.UriSource = new Uri(txtImg.Text, UriKind.Absolute);
-                bi.EndInit();
+                try {
+                    bi.BeginInit();
+                    bi.UriSource = new Uri(txtImg.Text, UriKind.Absolute);
+                    bi.EndInit();
+                } catch (Exception) { MessageBox.Show("背景图片路径无效！", "提示"); return; }
 
                 System.Windows.Controls.Image img = new System.Windows.Controls.Image();
                 img.Source = bi;

@@ -68,7 +68,7 @@ namespace DiagramDesigner
 
 
         /// <summary>
-        /// An empty image path returns before anything changes. Otherwise the folder text is stored
+        /// An empty or invalid image path returns before anything changes. Otherwise the folder text is stored
         /// in Tag, even when neither option is checked.
         /// </summary>
         private void btnConfrm_Click(object sender, RoutedEventArgs e)
@@ -88,11 +88,19 @@ namespace DiagramDesigner
                 BitmapImage bitimg = new BitmapImage();
                 // UriSource must be set between BeginInit and EndInit, because a BitmapImage
                 // cannot be reconfigured after EndInit.
-                bitimg.BeginInit();
-                // Only an absolute path or URI is accepted here; a relative name makes the Uri
-                // constructor throw.
-                bitimg.UriSource = new Uri(txtImg.Text, UriKind.Absolute);
-                bitimg.EndInit();
+                try
+                {
+                    bitimg.BeginInit();
+                    // Only an absolute path or URI is accepted here; a relative name, or a file
+                    // that is missing or no image, makes it throw and is refused below.
+                    bitimg.UriSource = new Uri(txtImg.Text, UriKind.Absolute);
+                    bitimg.EndInit();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("背景图片路径无效！", "提示");
+                    return;
+                }
                 Image imgbackground = new Image();
                 imgbackground.Source = bitimg;
                 GlobalClass.curPgd.Background = new ImageBrush(imgbackground.Source);          
