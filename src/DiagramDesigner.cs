@@ -88,10 +88,7 @@ namespace DiagramDesigner {
                     bi.EndInit();
                 } catch (Exception) { MessageBox.Show("背景图片路径无效！", "提示"); return; }
 
-                System.Windows.Controls.Image img = new System.Windows.Controls.Image();
-                img.Source = bi;
-
-                GlobalClass.curDsc.Background = new System.Windows.Media.ImageBrush(img.Source);
+                GlobalClass.curDsc.Background = new System.Windows.Media.ImageBrush(bi);
             }
 
             GlobalClass.curDsc.Tag = cbxAnimation.SelectedIndex;

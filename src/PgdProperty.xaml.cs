@@ -101,9 +101,7 @@ namespace DiagramDesigner
                     MessageBox.Show("背景图片路径无效！", "提示");
                     return;
                 }
-                Image imgbackground = new Image();
-                imgbackground.Source = bitimg;
-                GlobalClass.curPgd.Background = new ImageBrush(imgbackground.Source);          
+                GlobalClass.curPgd.Background = new ImageBrush(bitimg);          
             }
             //更新图片路径
             GlobalClass.curPgd.Tag = txtImgDir.Text;
